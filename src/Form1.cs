@@ -37,6 +37,9 @@ namespace WindowsFormsApplication1{
 		private volatile int timer = 0;
 		int WAIT_TIME = 1000;
 		
+		// where every datagram is sent; runs and tests point it at this machine
+		string broadcastAddress = Environment.GetEnvironmentVariable("BROADCAST_ADDRESS") ?? "255.255.255.255";
+		
 		Form2 settingsForm2 = new Form2();
 		Form3 settingsForm = new Form3();
 			
@@ -527,7 +530,7 @@ namespace WindowsFormsApplication1{
 			UdpClient _udpClient = new UdpClient();
 			// The "ME28?" probe goes to the limited broadcast address, so only devices on the
 			// local segment answer. Replies arrive asynchronously through OnReceive.
-			_udpClient.Connect("255.255.255.255", 56267);
+			_udpClient.Connect(broadcastAddress, 56267);
 
 			byte[] toBroadcast = Encoding.ASCII.GetBytes("ME28?");
 			_udpClient.Send(toBroadcast, toBroadcast.Length);
@@ -548,7 +551,7 @@ namespace WindowsFormsApplication1{
 				" --net-mask=" + settings.nm + " --gateway=" + settings.gw;
 		
 			UdpClient _udpClient = new UdpClient();
-			_udpClient.Connect("255.255.255.255", 56267);
+			_udpClient.Connect(broadcastAddress, 56267);
 
 			byte[] toSend = Encoding.ASCII.GetBytes(str);
 			_udpClient.Send(toSend, toSend.Length);
@@ -568,7 +571,7 @@ namespace WindowsFormsApplication1{
 					" --tcp-idle-timeout=" + settings.it;
 					
 			UdpClient _udpClient = new UdpClient();
-			_udpClient.Connect("255.255.255.255", 56267);
+			_udpClient.Connect(broadcastAddress, 56267);
 
 			byte[] toSend = Encoding.ASCII.GetBytes(str);
 			_udpClient.Send(toSend, toSend.Length);
@@ -589,7 +592,7 @@ namespace WindowsFormsApplication1{
 					" --tcp-idle-timeout=" + settings.it;
 					
 			UdpClient _udpClient = new UdpClient();
-			_udpClient.Connect("255.255.255.255", 56267);
+			_udpClient.Connect(broadcastAddress, 56267);
 
 			byte[] toSend = Encoding.ASCII.GetBytes(str);
 			_udpClient.Send(toSend, toSend.Length);
@@ -599,7 +602,7 @@ namespace WindowsFormsApplication1{
 		
 		void getRs232(){
 			UdpClient _udpClient = new UdpClient();
-			_udpClient.Connect("255.255.255.255", 56267);
+			_udpClient.Connect(broadcastAddress, 56267);
 
 			byte[] toSend = Encoding.ASCII.GetBytes(currentMAC.Text + " rs232?");
 			_udpClient.Send(toSend, toSend.Length);
@@ -609,7 +612,7 @@ namespace WindowsFormsApplication1{
 		
 		void getRs485(){
 			UdpClient _udpClient = new UdpClient();
-			_udpClient.Connect("255.255.255.255", 56267);
+			_udpClient.Connect(broadcastAddress, 56267);
 
 			byte[] toSend = Encoding.ASCII.GetBytes(currentMAC.Text + " rs485?");
 			_udpClient.Send(toSend, toSend.Length);
@@ -620,7 +623,7 @@ namespace WindowsFormsApplication1{
 		void restart_Click(object sender, EventArgs e)
 		{
 			UdpClient _udpClient = new UdpClient();
-			_udpClient.Connect("255.255.255.255", 56267);
+			_udpClient.Connect(broadcastAddress, 56267);
 
 			byte[] toSend = Encoding.ASCII.GetBytes(currentMAC.Text + " restart");
 			_udpClient.Send(toSend, toSend.Length);
@@ -791,7 +794,7 @@ namespace WindowsFormsApplication1{
 							Array.Copy(sendData, 0, sendArrayX, identity.Length, Marshal.SizeOf(modifiedData));
 							
 							UdpClient _udpClient = new UdpClient();
-							_udpClient.Connect("255.255.255.255", 56267);
+							_udpClient.Connect(broadcastAddress, 56267);
 
 							_udpClient.Send(sendArrayX, sendArrayX.Length);
 							
@@ -831,7 +834,7 @@ namespace WindowsFormsApplication1{
 							Array.Copy(sendData, 0, sendArrayX, identity.Length, Marshal.SizeOf(toSave));
 							
 							UdpClient _udpClient = new UdpClient();
-							_udpClient.Connect("255.255.255.255", 56267);
+							_udpClient.Connect(broadcastAddress, 56267);
 
 							_udpClient.Send(sendArrayX, sendArrayX.Length);
 							
