@@ -72,10 +72,11 @@ namespace WindowsFormsApplication1
             // items changes what is saved.
             rs232Enabled.SelectedIndex = deviceSettings.rs232Interface.enabled;
             // Baud and stop bits are matched by their text in DropDownList boxes. A stored value
-            // that is not in the list leaves the box with no selection.
-            rs232Baud.Text = deviceSettings.rs232Interface.baudrate.ToString();
+            // that is not in the list leaves the box with no selection, also when the dialog
+            // showed another device before.
+            rs232Baud.SelectedIndex = rs232Baud.FindStringExact(deviceSettings.rs232Interface.baudrate.ToString());
             rs232Parity.SelectedIndex = deviceSettings.rs232Interface.parity;
-            rs232Stopbits.Text = deviceSettings.rs232Interface.stopbits.ToString();
+            rs232Stopbits.SelectedIndex = rs232Stopbits.FindStringExact(deviceSettings.rs232Interface.stopbits.ToString());
             rs232ReadTimeout.Text = deviceSettings.rs232Interface.readTimeout.ToString();
             rs232TcpMode.SelectedIndex = deviceSettings.rs232Interface.tcpMode;
             rs232Host.Text = System.Text.Encoding.UTF8.GetString(deviceSettings.rs232Interface.host);
@@ -86,9 +87,9 @@ namespace WindowsFormsApplication1
             rs232Signon.Text = System.Text.Encoding.UTF8.GetString(deviceSettings.rs232Interface.tcpSignon);
 
             rs485Enabled.SelectedIndex = deviceSettings.rs485Interface.enabled;
-            rs485Baud.Text = deviceSettings.rs485Interface.baudrate.ToString();
+            rs485Baud.SelectedIndex = rs485Baud.FindStringExact(deviceSettings.rs485Interface.baudrate.ToString());
             rs485Parity.SelectedIndex = deviceSettings.rs485Interface.parity;
-            rs485Stopbits.Text = deviceSettings.rs485Interface.stopbits.ToString();
+            rs485Stopbits.SelectedIndex = rs485Stopbits.FindStringExact(deviceSettings.rs485Interface.stopbits.ToString());
             rs485ReadTimeout.Text = deviceSettings.rs485Interface.readTimeout.ToString();
             rs485TcpMode.SelectedIndex = deviceSettings.rs485Interface.tcpMode;
             rs485Host.Text = System.Text.Encoding.UTF8.GetString(deviceSettings.rs485Interface.host);
@@ -290,8 +291,8 @@ namespace WindowsFormsApplication1
 
 
             // Writing starts only after every check has passed. Baud and stop bits come from fixed
-            // numeric lists, and the timeouts and ports are already range-checked, so the Parse
-            // calls below are given valid numbers.
+            // numeric lists, and a box with no selection keeps the stored value. The timeouts and
+            // ports are already range-checked, so the Parse calls below are given valid numbers.
             deviceSettings.mode = (byte)tcpMode.SelectedIndex;
             deviceSettings.ip = DottedIPToNetworkOrder(ipAddr.Text);
             deviceSettings.nm = DottedIPToNetworkOrder(netmask.Text);
@@ -303,9 +304,11 @@ namespace WindowsFormsApplication1
             deviceSettings.escapes.alive = getBytes(edtEscKeepAlive.Text, 32);
 
             deviceSettings.rs232Interface.enabled = (byte)rs232Enabled.SelectedIndex;
-            deviceSettings.rs232Interface.baudrate = UInt32.Parse(rs232Baud.Text);
+            if (rs232Baud.SelectedIndex >= 0)
+                deviceSettings.rs232Interface.baudrate = UInt32.Parse(rs232Baud.Text);
             deviceSettings.rs232Interface.parity = (byte)rs232Parity.SelectedIndex;
-            deviceSettings.rs232Interface.stopbits = byte.Parse(rs232Stopbits.Text);
+            if (rs232Stopbits.SelectedIndex >= 0)
+                deviceSettings.rs232Interface.stopbits = byte.Parse(rs232Stopbits.Text);
             deviceSettings.rs232Interface.readTimeout = UInt16.Parse(rs232ReadTimeout.Text);
             deviceSettings.rs232Interface.tcpMode = (byte)rs232TcpMode.SelectedIndex;
             deviceSettings.rs232Interface.host = getBytes(this.rs232Host.Text, 64);
@@ -317,9 +320,11 @@ namespace WindowsFormsApplication1
 
 
             deviceSettings.rs485Interface.enabled = (byte)rs485Enabled.SelectedIndex;
-            deviceSettings.rs485Interface.baudrate = UInt32.Parse(rs485Baud.Text);
+            if (rs485Baud.SelectedIndex >= 0)
+                deviceSettings.rs485Interface.baudrate = UInt32.Parse(rs485Baud.Text);
             deviceSettings.rs485Interface.parity = (byte)rs485Parity.SelectedIndex;
-            deviceSettings.rs485Interface.stopbits = byte.Parse(rs485Stopbits.Text);
+            if (rs485Stopbits.SelectedIndex >= 0)
+                deviceSettings.rs485Interface.stopbits = byte.Parse(rs485Stopbits.Text);
             deviceSettings.rs485Interface.readTimeout = UInt16.Parse(rs485ReadTimeout.Text);
             deviceSettings.rs485Interface.tcpMode = (byte)rs485TcpMode.SelectedIndex;
             deviceSettings.rs485Interface.host = getBytes(this.rs485Host.Text, 64);

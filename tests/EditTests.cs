@@ -52,6 +52,31 @@ public class EditTests
     }
 
     [Fact]
+    public void OkKeepsABaudRateTheListLacksAfterTheDialogShowedAnotherDevice()
+    {
+        const string Other = "00-50-C2-00-00-02";
+        Form1 f = BinaryDevice(true, 13);
+        Rig.Modal(() => Rig.Click(f, "edit_Click"), dialog => Rig.Click(dialog, "button2_Click"));
+        byte[] structure = Rig.Structure(f, true, "192.0.2.12");
+        BitConverter.GetBytes(14400u).CopyTo(structure, 30); // the RS232 baud rate
+        BitConverter.GetBytes(Rig.Crc(f, structure)).CopyTo(structure, 319);
+        Rig.Call(f, "UpdateText", Rig.BinaryReply(Other, 1, 13, structure));
+        Rig.Select(f, 1);
+        using (Listener devices = new Listener())
+        {
+            string shown = null;
+            Rig.Modal(() => Rig.Click(f, "edit_Click"), dialog =>
+            {
+                shown = Rig.Get<ComboBox>(dialog, "rs232Baud").Text;
+                Rig.Get<TextBox>(dialog, "ipAddr").Text = "192.0.2.99";
+                Rig.Click(dialog, "button1_Click");
+            });
+            Assert.Equal("", shown);
+            Assert.Equal(14400u, BitConverter.ToUInt32(Assert.Single(devices.Take()), 18 + 30));
+        }
+    }
+
+    [Fact]
     public void OkWithNothingChangedAndCancelSendNothing()
     {
         Form1 f = BinaryDevice(true, 13);

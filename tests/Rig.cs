@@ -104,11 +104,12 @@ static class Rig
     }
 
     // Runs `run`; each settings dialog it opens is handed to `onDialog` once, and each message
-    // box is closed. Returns the message boxes' texts.
+    // box is closed. Returns the message boxes' texts; throws what `onDialog` threw.
     public static List<string> Modal(Action run, Action<Form> onDialog)
     {
         List<string> messages = new List<string>();
         HashSet<Form> handled = new HashSet<Form>();
+        Exception failure = null;
         Timer timer = new Timer { Interval = 50 };
         timer.Tick += (s, e) =>
         {
@@ -121,11 +122,18 @@ static class Rig
                     form.Close();
                 }
                 else if (handled.Add(form))
-                    form.BeginInvoke(new Action(() => { onDialog(form); handled.Remove(form); }));
+                    form.BeginInvoke(new Action(() =>
+                    {
+                        try { onDialog(form); }
+                        catch (Exception ex) { failure = ex; form.Close(); } // a dialog left open would hang the test
+                        handled.Remove(form);
+                    }));
             }
         };
         timer.Start();
         try { run(); } finally { timer.Dispose(); }
+        if (failure != null)
+            throw new Exception("a dialog's handler threw", failure);
         return messages;
     }
 }
