@@ -631,9 +631,11 @@ namespace WindowsFormsApplication1{
 			_udpClient.Close();
 			
 			// This assumes a list row is still selected. The restart button is enabled whenever
-			// currentMAC is non-empty, and that text is cleared when the selection becomes empty.
+			// currentMAC is non-empty. Removing the selected row does not always raise
+			// ItemSelectionChanged, so currentMAC is cleared here.
 			ListViewItem li = deviceList.SelectedItems[0];
 			deviceList.Items.Remove(li);
+			currentMAC.Text = "";
 		}
 		
 		void currentMAC_TextChanged(object sender, EventArgs e){

@@ -51,5 +51,6 @@ public class SelectRestartTests
             Assert.Equal(new[] { Binary + " restart" }, devices.TakeText());
         }
         Assert.Equal(new[] { Text }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+        Assert.False(Rig.Get<Button>(f, "restart").Enabled); // a second click finds no row
     }
 }
