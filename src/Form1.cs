@@ -496,7 +496,12 @@ namespace WindowsFormsApplication1{
 			
 			// This runs on a thread-pool thread. The Invoke call below hands the packet to the UI
 			// thread because UpdateText touches the ListView.
-			int endReceive = serverSocket.EndReceiveFrom(ar, ref epSender);
+			int endReceive;
+			try{
+				endReceive = serverSocket.EndReceiveFrom(ar, ref epSender);
+			}catch (ObjectDisposedException){
+				return;	// Dispose closed the socket
+			}
 			
 			if (endReceive > 0){
 				
@@ -887,6 +892,10 @@ namespace WindowsFormsApplication1{
 		}
 		
 		protected override void Dispose(bool disposing){
+			if (disposing){
+				// no datagram may reach the closed window
+				serverSocket.Close();
+			}
 			if (disposing && components != null){
 				components.Dispose();
 			}
