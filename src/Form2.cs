@@ -265,9 +265,8 @@ namespace WindowsFormsApplication1
                 return;
             }
 
-            // The ports are compared as text, so "80" and "080" pass this check even though both
-            // parse to port 80.
-            if (rs232Port.Text == rs485Port.Text)
+            // The ports are compared as numbers, so "80" and "080" are the same port.
+            if (int.Parse(rs232Port.Text) == int.Parse(rs485Port.Text))
             {
                 System.Windows.Forms.MessageBox.Show("RS232 and RS485 TCP Ports cannot be the same.");
                 return;
