@@ -120,8 +120,8 @@ namespace WindowsFormsApplication1{
 			// Bytes 22 to 25 of the header hold the firmware version as one little-endian uint:
 			// high 16 bits major, low 16 bits minor. For example, 0x00020003 gives "2.3".
 			Array.Copy(data, 22, buffer, 0, 4);
-			uint var = BitConverter.ToUInt32(buffer, 0);
-			string version = (((var >> 16) & 0x0000ffff)).ToString() + "." + (var & 0x0000ffff).ToString();
+			uint packed = BitConverter.ToUInt32(buffer, 0);
+			string version = (((packed >> 16) & 0x0000ffff)).ToString() + "." + (packed & 0x0000ffff).ToString();
 			return version;
 		}
 		
@@ -205,23 +205,23 @@ namespace WindowsFormsApplication1{
 			}else if (binLen == Marshal.SizeOf(deviceSettings)){
 				//legacy structure, copy into the extended one
 				
-				byte[] bytes2 = new byte[Marshal.SizeOf(deviceSettingsEx)];
-				Array.Clear(bytes2, 0, Marshal.SizeOf(deviceSettingsEx));
+				byte[] extendedBytes = new byte[Marshal.SizeOf(deviceSettingsEx)];
+				Array.Clear(extendedBytes, 0, Marshal.SizeOf(deviceSettingsEx));
 				
 				// A standard structure is widened to the extended layout by copying every byte
 				// except its own 2-byte CRC. The extra fields stay zero. The CRC is then
 				// recomputed over the extended size minus its final 2 bytes.
-				Array.Copy(data, 0, bytes2, 0, binLen - 2);
+				Array.Copy(data, 0, extendedBytes, 0, binLen - 2);
 				
-				ushort _crc = CRC16(bytes2, Marshal.SizeOf(deviceSettingsEx) - 2);
+				ushort crc = CRC16(extendedBytes, Marshal.SizeOf(deviceSettingsEx) - 2);
 				
-				GCHandle gch = GCHandle.Alloc(bytes2, GCHandleType.Pinned);
-				DEVICESETTINGS_EX structure2 = (DEVICESETTINGS_EX)Marshal.PtrToStructure( gch.AddrOfPinnedObject(), typeof(DEVICESETTINGS_EX) );
+				GCHandle gch = GCHandle.Alloc(extendedBytes, GCHandleType.Pinned);
+				DEVICESETTINGS_EX structure = (DEVICESETTINGS_EX)Marshal.PtrToStructure( gch.AddrOfPinnedObject(), typeof(DEVICESETTINGS_EX) );
 
 				gch.Free();
 				
-				structure2.crc = _crc;
-				return structure2;
+				structure.crc = crc;
+				return structure;
 				
 			}
 			
@@ -301,8 +301,8 @@ namespace WindowsFormsApplication1{
 			else{
 				if (id.Contains("req=hello")){	// UDP packet from of a ME28.x
 					
-					string[] _mac = id.Split(',');
-					int idx = _mac.GetUpperBound(0);
+					string[] fields = id.Split(',');
+					int idx = fields.GetUpperBound(0);
 
 					// GetUpperBound(0) == 4 means exactly five comma-separated fields. A hello
 					// packet with any other field count is ignored.
@@ -312,8 +312,8 @@ namespace WindowsFormsApplication1{
 						string ip = "";
 						string nm = "";
 						string gw = "";
-						foreach (string varx in _mac){
-							string[] variable = varx.Split('=');
+						foreach (string field in fields){
+							string[] variable = field.Split('=');
 							// Only "key=value" pairs with exactly one '=' are used. Other fields,
 							// such as the req field itself, are skipped.
 							if (variable.GetUpperBound(0) == 1){
@@ -362,8 +362,8 @@ namespace WindowsFormsApplication1{
 					}
 				}
 				else if (id.Contains("req=rs232")){
-					string[] _mac = id.Split(',');
-					int idx = _mac.GetUpperBound(0);
+					string[] fields = id.Split(',');
+					int idx = fields.GetUpperBound(0);
 
 					// Exactly eight comma-separated fields are required: req, mac and the six
 					// serial settings.
@@ -376,8 +376,8 @@ namespace WindowsFormsApplication1{
 						string tp = "";
 						string it = "";
 						
-						foreach (string varx in _mac){
-							string[] variable = varx.Split('=');
+						foreach (string field in fields){
+							string[] variable = field.Split('=');
 							if (variable.GetUpperBound(0) == 1){
 								if (variable[0] == "mac")
 									mac = variable[1];
@@ -407,8 +407,8 @@ namespace WindowsFormsApplication1{
 					}
 				}
 				else if (id.Contains("req=rs485")){
-					string[] _mac = id.Split(',');
-					int idx = _mac.GetUpperBound(0);
+					string[] fields = id.Split(',');
+					int idx = fields.GetUpperBound(0);
 
 					if (idx == 7){	// rs485 hello
 						
@@ -420,8 +420,8 @@ namespace WindowsFormsApplication1{
 						string tp = "";
 						string it = "";
 						
-						foreach (string varx in _mac){
-							string[] variable = varx.Split('=');
+						foreach (string field in fields){
+							string[] variable = field.Split('=');
 							if (variable.GetUpperBound(0) == 1){
 								if (variable[0] == "mac")
 									mac = variable[1];
@@ -742,14 +742,14 @@ namespace WindowsFormsApplication1{
 				settingsForm2.deviceSettings = recData;
 				settingsForm2.dhcpSettings = DHCP (deviceDataMap[currentMAC.Text]);
 				
-				string _version = version(deviceDataMap[currentMAC.Text]);
+				string versionText = version(deviceDataMap[currentMAC.Text]);
 				
-				double varx;
+				double versionNumber;
 				// The version string "major.minor" is parsed as a double with the invariant
 				// culture so that "." is always the decimal separator. Note that "2.10" parses as
 				// 2.1 and so equals "2.1". If parsing fails, the version falls back to 1.
-				if (double.TryParse(_version, NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture , out varx)){
-					settingsForm2.version = varx;
+				if (double.TryParse(versionText, NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture , out versionNumber)){
+					settingsForm2.version = versionNumber;
 				}else{
 					settingsForm2.version = 1;
 				}
@@ -778,10 +778,10 @@ namespace WindowsFormsApplication1{
 						// Changes are detected by comparing the CRC of the edited bytes with the
 						// stored CRC. Edits that happen to produce the same CRC are treated as
 						// unchanged.
-						ushort ocrc = CRC16(sendData, Marshal.SizeOf(modifiedData) - 2);
-						ushort bcrc = makeExtendedDeviceSettings(getStructData(deviceDataMap[currentMAC.Text])).crc;
+						ushort editedCrc = CRC16(sendData, Marshal.SizeOf(modifiedData) - 2);
+						ushort backupCrc = makeExtendedDeviceSettings(getStructData(deviceDataMap[currentMAC.Text])).crc;
 					
-						changed = !(ocrc == bcrc);
+						changed = !(editedCrc == backupCrc);
 					
 						if (changed){
 						
@@ -796,14 +796,14 @@ namespace WindowsFormsApplication1{
 							// structure bytes with no separator.
 							string identity = currentMAC.Text + " "; // make sure it ends with " "
 							
-							byte[] sendArrayX = new byte[identity.Length + Marshal.SizeOf(modifiedData)];
-							Array.Copy(Encoding.ASCII.GetBytes(identity), 0, sendArrayX, 0, identity.Length);
-							Array.Copy(sendData, 0, sendArrayX, identity.Length, Marshal.SizeOf(modifiedData));
+							byte[] datagram = new byte[identity.Length + Marshal.SizeOf(modifiedData)];
+							Array.Copy(Encoding.ASCII.GetBytes(identity), 0, datagram, 0, identity.Length);
+							Array.Copy(sendData, 0, datagram, identity.Length, Marshal.SizeOf(modifiedData));
 							
 							UdpClient _udpClient = new UdpClient();
 							_udpClient.Connect(broadcastAddress, 56267);
 
-							_udpClient.Send(sendArrayX, sendArrayX.Length);
+							_udpClient.Send(datagram, datagram.Length);
 							
 							_udpClient.Close();
 							MessageBox.Show( "New configuration send to " + currentMAC.Text + ".");
@@ -816,10 +816,10 @@ namespace WindowsFormsApplication1{
 						// For a standard-structure device, only the leading bytes shared with the
 						// standard layout are hashed and sent. Fields that exist only in the
 						// extended structure are dropped.
-						ushort ocrc = CRC16(sendData, Marshal.SizeOf(received) - 2);
-						ushort bcrc = received.crc;
+						ushort editedCrc = CRC16(sendData, Marshal.SizeOf(received) - 2);
+						ushort backupCrc = received.crc;
 					
-						changed = !(ocrc == bcrc);
+						changed = !(editedCrc == backupCrc);
 					
 						if (changed){
 							
@@ -827,7 +827,7 @@ namespace WindowsFormsApplication1{
 							
 							DEVICESETTINGS toSave = makeDeviceSettings(_toSave);
 													
-							toSave.crc = ocrc;
+							toSave.crc = editedCrc;
 							
 							sendData = structureToByteArray(toSave);
 							
@@ -836,14 +836,14 @@ namespace WindowsFormsApplication1{
 
 							string identity = currentMAC.Text + " "; // make sure it ends with " "
 							
-							byte[] sendArrayX = new byte[identity.Length + Marshal.SizeOf(toSave)];
-							Array.Copy(Encoding.ASCII.GetBytes(identity), 0, sendArrayX, 0, identity.Length);
-							Array.Copy(sendData, 0, sendArrayX, identity.Length, Marshal.SizeOf(toSave));
+							byte[] datagram = new byte[identity.Length + Marshal.SizeOf(toSave)];
+							Array.Copy(Encoding.ASCII.GetBytes(identity), 0, datagram, 0, identity.Length);
+							Array.Copy(sendData, 0, datagram, identity.Length, Marshal.SizeOf(toSave));
 							
 							UdpClient _udpClient = new UdpClient();
 							_udpClient.Connect(broadcastAddress, 56267);
 
-							_udpClient.Send(sendArrayX, sendArrayX.Length);
+							_udpClient.Send(datagram, datagram.Length);
 							
 							_udpClient.Close();
 							MessageBox.Show( "New configuration send to " + currentMAC.Text + ".");
