@@ -61,8 +61,7 @@ namespace WindowsFormsApplication1{
 			serverSocket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
 			serverSocket.Bind(ipEndPoint);
 			
-			IPEndPoint ipeSender = new IPEndPoint(IPAddress.Any, 0);
-			EndPoint epSender = (EndPoint)ipeSender;
+			EndPoint epSender = new IPEndPoint(IPAddress.Any, 0);
 			
 			serverSocket.BeginReceiveFrom(byteData, 0, byteData.Length, SocketFlags.None, ref epSender, new AsyncCallback(OnReceive), epSender);
 			
@@ -116,38 +115,22 @@ namespace WindowsFormsApplication1{
 		}
 		
 		string version(byte[] data){
-			byte[] buffer = new byte[4];
 			// Bytes 22 to 25 of the header hold the firmware version as one little-endian uint:
 			// high 16 bits major, low 16 bits minor. For example, 0x00020003 gives "2.3".
-			Array.Copy(data, 22, buffer, 0, 4);
-			uint packed = BitConverter.ToUInt32(buffer, 0);
-			string version = (((packed >> 16) & 0x0000ffff)).ToString() + "." + (packed & 0x0000ffff).ToString();
-			return version;
+			uint packed = BitConverter.ToUInt32(data, 22);
+			return ((packed >> 16) & 0x0000ffff).ToString() + "." + (packed & 0x0000ffff).ToString();
 		}
 		
 		TCPSETTINGS DHCP(byte[] data){
 			
-			IPAddress ipaddr;
 			TCPSETTINGS tmp = new TCPSETTINGS();
-			byte[] buffer = new byte[4];
 			
 			// Header bytes 26 to 37 hold three uints: the DHCP-assigned IP, netmask and gateway,
 			// each 4 bytes. IPAddress(long) treats the value as network-ordered bytes already in
 			// memory order.
-			Array.Copy(data, 26, buffer, 0, 4);
-			UInt32 uip = BitConverter.ToUInt32(buffer, 0);
-			ipaddr = new IPAddress(uip);
-			tmp.ip = ipaddr.ToString();
-			
-			Array.Copy(data, 30, buffer, 0, 4);
-			uip = BitConverter.ToUInt32(buffer, 0);
-			ipaddr = new IPAddress(uip);
-			tmp.nm = ipaddr.ToString();
-			
-			Array.Copy(data, 34, buffer, 0, 4);
-			uip = BitConverter.ToUInt32(buffer, 0);
-			ipaddr = new IPAddress(uip);
-			tmp.gw = ipaddr.ToString();
+			tmp.ip = new IPAddress(BitConverter.ToUInt32(data, 26)).ToString();
+			tmp.nm = new IPAddress(BitConverter.ToUInt32(data, 30)).ToString();
+			tmp.gw = new IPAddress(BitConverter.ToUInt32(data, 34)).ToString();
 			
 			return tmp;
 		}
@@ -180,10 +163,7 @@ namespace WindowsFormsApplication1{
 				tmp.nm = new IPAddress(structure.nm).ToString();
 				tmp.gw = new IPAddress(structure.gw).ToString();
 				
-			}else{
-				return tmp;
 			}
-			
 			
 			return tmp;
 		}
@@ -267,12 +247,10 @@ namespace WindowsFormsApplication1{
 				string mac = id.Substring(4, 17);
 				
 				// get the CRC from binary data
-				byte[] crc = new byte[2];
 				// The last two bytes of the structure hold its CRC, little-endian as BitConverter
 				// reads it on x86. This check only works if the structure's CRC field is its final
 				// member.
-				Array.Copy(data, binaryLen-2, crc, 0, 2);
-				ushort retCrc = BitConverter.ToUInt16(crc, 0);
+				ushort retCrc = BitConverter.ToUInt16(data, binaryLen - 2);
 				
 				// calculate CRC
 				ushort crcVal = CRC16(data, data.Length - 2);
@@ -326,24 +304,21 @@ namespace WindowsFormsApplication1{
 									if (!UInt32.TryParse(variable[1], out uip)){
 										return;
 									}
-									IPAddress addr = new IPAddress(uip);
-									ip = addr.ToString();
+									ip = new IPAddress(uip).ToString();
 								}
 								else if (variable[0] == "nm"){
 									UInt32 uip;
 									if (!UInt32.TryParse(variable[1], out uip)){
 										return;
 									}
-									IPAddress addr = new IPAddress(uip);
-									nm = addr.ToString();
+									nm = new IPAddress(uip).ToString();
 								}
 								else if (variable[0] == "gw"){
 									UInt32 uip;
 									if (!UInt32.TryParse(variable[1], out uip)){
 										return;
 									}
-									IPAddress addr = new IPAddress(uip);
-									gw = addr.ToString();
+									gw = new IPAddress(uip).ToString();
 								}
 							}
 						}
@@ -357,8 +332,7 @@ namespace WindowsFormsApplication1{
 						
 						deviceList.Items.Add(item);
 						
-						TCPSETTINGS tmp = new TCPSETTINGS{ip = ip, nm = nm, gw = gw};
-						deviceTcpMap[mac] = tmp;
+						deviceTcpMap[mac] = new TCPSETTINGS{ip = ip, nm = nm, gw = gw};
 					}
 				}
 				else if (id.Contains("req=rs232")){
@@ -402,8 +376,7 @@ namespace WindowsFormsApplication1{
 							}
 						}
 						
-						SERIALSETTINGS tmp = new SERIALSETTINGS{br=br, p=p, sb=sb, tp=tp, rt=rt, it=it};
-						deviceRs232Map[mac] = tmp;
+						deviceRs232Map[mac] = new SERIALSETTINGS{br=br, p=p, sb=sb, tp=tp, rt=rt, it=it};
 					}
 				}
 				else if (id.Contains("req=rs485")){
@@ -446,8 +419,7 @@ namespace WindowsFormsApplication1{
 							}
 						}
 						
-						SERIALSETTINGS tmp = new SERIALSETTINGS{br=br, p=p, sb=sb, tp=tp, rt=rt, it=it};
-						deviceRs485Map[mac] = tmp;
+						deviceRs485Map[mac] = new SERIALSETTINGS{br=br, p=p, sb=sb, tp=tp, rt=rt, it=it};
 					}
 				}
 			}
@@ -468,8 +440,7 @@ namespace WindowsFormsApplication1{
 			serverSocket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
 			serverSocket.Bind(ipEndPoint);
 			
-			IPEndPoint ipeSender = new IPEndPoint(IPAddress.Any, 0);
-			EndPoint epSender = (EndPoint)ipeSender;
+			EndPoint epSender = new IPEndPoint(IPAddress.Any, 0);
 			
 			serverSocket.BeginReceiveFrom(byteData, 0, byteData.Length, SocketFlags.None, ref epSender, new AsyncCallback(OnReceive), epSender);
 
@@ -491,8 +462,7 @@ namespace WindowsFormsApplication1{
 		
 		private void OnReceive(IAsyncResult ar){
 			
-			IPEndPoint ipeSender = new IPEndPoint(IPAddress.Any, 0);
-			EndPoint epSender = (EndPoint)ipeSender;
+			EndPoint epSender = new IPEndPoint(IPAddress.Any, 0);
 			
 			// This runs on a thread-pool thread. The Invoke call below hands the packet to the UI
 			// thread because UpdateText touches the ListView.
@@ -505,8 +475,6 @@ namespace WindowsFormsApplication1{
 			
 			if (endReceive > 0){
 				
-				IPAddress from = ((IPEndPoint)epSender).Address;
-			
 				// The packet is copied out of the shared receive buffer before the next
 				// BeginReceiveFrom call can overwrite it.
 				byte[] udpData = new byte[endReceive];
@@ -754,8 +722,7 @@ namespace WindowsFormsApplication1{
 					settingsForm2.version = 1;
 				}
 				
-				string text = String.Format("{0} {1} (Firmware V{2})", currentMAC.Text, Encoding.ASCII.GetString(recData.serialNumber).TrimEnd('\0'), version(deviceDataMap[currentMAC.Text]));
-				settingsForm2.Text = text;
+				settingsForm2.Text = String.Format("{0} {1} (Firmware V{2})", currentMAC.Text, Encoding.ASCII.GetString(recData.serialNumber).TrimEnd('\0'), version(deviceDataMap[currentMAC.Text]));
 				
 				var result = settingsForm2.ShowDialog();
 				
@@ -763,7 +730,7 @@ namespace WindowsFormsApplication1{
 					
 					// The extended structure is always what the dialog edits, even for devices
 					// that sent the standard one.
-					DEVICESETTINGS_EX modifiedData = (DEVICESETTINGS_EX)settingsForm2.deviceSettings;
+					DEVICESETTINGS_EX modifiedData = settingsForm2.deviceSettings;
 					
 					byte[] sendData = structureToByteArray(modifiedData);
 					
@@ -778,10 +745,9 @@ namespace WindowsFormsApplication1{
 						// Changes are detected by comparing the CRC of the edited bytes with the
 						// stored CRC. Edits that happen to produce the same CRC are treated as
 						// unchanged.
-						ushort editedCrc = CRC16(sendData, Marshal.SizeOf(modifiedData) - 2);
 						ushort backupCrc = makeExtendedDeviceSettings(getStructData(deviceDataMap[currentMAC.Text])).crc;
 					
-						changed = !(editedCrc == backupCrc);
+						changed = !(modifiedDataCrc == backupCrc);
 					
 						if (changed){
 						
@@ -823,9 +789,7 @@ namespace WindowsFormsApplication1{
 					
 						if (changed){
 							
-							byte [] _toSave = subArray(sendData, 0, Marshal.SizeOf(received));
-							
-							DEVICESETTINGS toSave = makeDeviceSettings(_toSave);
+							DEVICESETTINGS toSave = makeDeviceSettings(subArray(sendData, 0, Marshal.SizeOf(received)));
 													
 							toSave.crc = editedCrc;
 							
