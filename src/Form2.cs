@@ -113,10 +113,7 @@ namespace WindowsFormsApplication1
             uint hostorder = a + b + c + d;
             // The swap only has an int overload, so the value goes through int and back without
             // changing its bits.
-            int HostOrder = (int)hostorder;
-            HostOrder = System.Net.IPAddress.HostToNetworkOrder(HostOrder);
-            UInt32 netorder = (uint)HostOrder;
-            return netorder;
+            return (uint)IPAddress.HostToNetworkOrder((int)hostorder);
         }
 
         /// <summary>
