@@ -722,7 +722,7 @@ namespace WindowsFormsApplication1{
 					settingsForm2.version = 1;
 				}
 				
-				settingsForm2.Text = String.Format("{0} {1} (Firmware V{2})", currentMAC.Text, Encoding.ASCII.GetString(recData.serialNumber).TrimEnd('\0'), version(deviceDataMap[currentMAC.Text]));
+				settingsForm2.Text = String.Format("{0} {1} (Firmware V{2})", currentMAC.Text, Encoding.ASCII.GetString(recData.serialNumber).TrimEnd('\0'), versionText);
 				
 				var result = settingsForm2.ShowDialog();
 				
